@@ -35,7 +35,7 @@ namespace GeneratorZla
             if (iloscBitow > 0) { iloscBitow--; };
             // Recursion stops one level early. The leaf writes the last bit itself as both 0 and
             // 1, so each leaf adds two combinations and n inputs give 2^n in total.
-            if (iloscBitow != 0)//wywoływanie dopóki nie dojdzie do jedynki bitu, dokładnie do 2^n zrobi zliczenie
+            if (iloscBitow > 0)//wywoływanie dopóki nie dojdzie do jedynki bitu, dokładnie do 2^n zrobi zliczenie
             {
                 for (int i = 0; i <= 1; i++)
                 {
@@ -116,6 +116,10 @@ namespace GeneratorZla
                 if (czyMnoznik == false)
                 {
                     Mnoznik = 1;//gdy jest wyłaczony mnoznik juz nie potrzebuje przedłużać wartosci wejsc
+                }
+                else if (Mnoznik < 1)
+                {
+                    throw new ArgumentOutOfRangeException(nameof(Mnoznik), "Mnożnik musi być większy od zera");
                 }
                 // The column is repeated Mnoznik times. timingWartosci keeps growing across
                 // repeats, so the repeats follow one another in time instead of overlapping.

@@ -43,6 +43,7 @@ namespace GeneratorZla.Tests
         [Theory]
         [InlineData("A", 2)]
         [InlineData("A", 0)]
+        [InlineData("A", -1)]
         public void zleDaneRzucajaWyjatek(string nazwy, int iloscWejsc)
         {
             Assert.ThrowsAny<Exception>(() => generuj(nazwy, 10, iloscWejsc, false, 1));

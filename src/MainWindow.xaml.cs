@@ -19,17 +19,17 @@ namespace GeneratorZla
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             // Without the checkbox the multiplier stays 1 and TBox_Mnoznik is never parsed.
-            int indexMnoznika = 1;//gdy bedzie enknieta domyslna wartość to bedzie 1
+            int mnoznik = 1;//gdy bedzie enknieta domyslna wartość to bedzie 1
             // If IsChecked is null, Convert gives false, so an indeterminate checkbox counts as
             // unchecked.
-            bool czyestHookask = Convert.ToBoolean(CheckBox_Mnoznik.IsChecked);
+            bool czyMnoznik = Convert.ToBoolean(CheckBox_Mnoznik.IsChecked);
             TBlock_Error.Visibility = Visibility.Hidden;
             TBlock_iloscPowturzen.Visibility = Visibility.Hidden;
             try
             {
-                if (czyestHookask == true)
+                if (czyMnoznik == true)
                 {
-                    indexMnoznika = Convert.ToInt32(TBox_Mnoznik.Text);
+                    mnoznik = Convert.ToInt32(TBox_Mnoznik.Text);
                 }
                 TBox_Wynikowy.Clear();
                 int iloscWejsc = Convert.ToInt32(TBox_iloscBitow.Text);
@@ -42,7 +42,7 @@ namespace GeneratorZla
                 // this fills.
                 table.generatorMozliwosci(bity, iloscWejsc);//generowanie listy znaków
                 table.wyciagnijNazwy(iloscWejsc);
-                table.generujWynik(iloscWejsc, czyestHookask, indexMnoznika);
+                table.generujWynik(iloscWejsc, czyMnoznik, mnoznik);
                 for (int i = 0; i < iloscWejsc; i++)
                 {
                     TBox_Wynikowy.AppendText(table.ciagiWyjsciowe[i]);

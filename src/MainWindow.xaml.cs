@@ -47,9 +47,7 @@ namespace GeneratorZla
                 {
                     TBox_Wynikowy.AppendText(table.ciagiWyjsciowe[i]);
                 }
-                StringBuilder wypiszIleKombinacji = new StringBuilder();
-                wypiszIleKombinacji.Append($"{table.iloscKombinacji} kombinacji");
-                TBlock_iloscPowturzen.Text= wypiszIleKombinacji.ToString();
+                TBlock_iloscPowturzen.Text= $"{table.iloscKombinacji} kombinacji";
                 TBlock_iloscPowturzen.Visibility = Visibility.Visible;
             }
             catch (Exception z)

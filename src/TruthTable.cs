@@ -14,10 +14,9 @@ namespace GeneratorZla
         /// </summary>
         public TruthTable(int ileBit)
         {
-            string nadpiska = "";
             for (int i = 0; i < ileBit; i++)
             {
-                listaNaWyjscie.Add(nadpiska);
+                listaNaWyjscie.Add("");
             }
         }
         public List<string> listaNaWyjscie = new List<string>();//lista do stringow bedzie generowanie "wyjsciowej czesci"
@@ -46,8 +45,7 @@ namespace GeneratorZla
                     // The same list is shared down the recursion. The RemoveAt after the call pops
                     // the bit just pushed, so the caller sees its prefix unchanged.
                     generatorMozliwosci(jakieBity, iloscBitow);
-                    int dlugosc = jakieBity.Count();
-                    jakieBity.RemoveAt(dlugosc - 1);
+                    jakieBity.RemoveAt(jakieBity.Count() - 1);
                 }
             }
             else
@@ -125,18 +123,16 @@ namespace GeneratorZla
                 // repeats, so the repeats follow one another in time instead of overlapping.
                 for (int j = 0; j < Mnoznik; j++)
                 {
-                    var wartosci = listaNaWyjscie[i];
-                    foreach (var item in wartosci)
+                    foreach (var item in listaNaWyjscie[i])
                     {
                         //pobiera z wejscia jedna cyfre i ją szeregowo wrzuca na output
                         tmp.Append($"'{item}'" + " after " + $"{timingWartosci * odstepCzasu}" + " ns, ");
                         timingWartosci++;                       
                     }
                 }
-                int dlugoscTmp = tmp.Length;
                 // Drops the trailing ", " left by the last value so the statement can end with
                 // ";".
-                tmp.Remove(dlugoscTmp - 2, 2);//z turtow wyszlo, tak z testowałem i działało wię nie martwiłem sie więcej o ten fragment
+                tmp.Remove(tmp.Length - 2, 2);//z turtow wyszlo, tak z testowałem i działało wię nie martwiłem sie więcej o ten fragment
                 tmp.Append(";\n");
                 //ponieważ dodaje przed każdą kolejna cyfra czas, to wystepuje błąd z wartością "0"na poczatku, więc przed wpisaniem 
                 //tego do pliku usuwam te 0 z poczatku
